@@ -69,8 +69,10 @@ public class AdsManager : MonoBehaviour {
 		if (PlayerPrefs.GetInt ("Inters", 0) >2) {
 			PlayerPrefs.SetInt ("Inters", 0);
 			ShowRewardBaseAd ();
-		} else
+		} else {
 			interstitial.Show ();
+			RequestInterstitial ();
+		}
 	}
 	
 	public void LoadRewardBaseVideoAd () {
@@ -78,6 +80,7 @@ public class AdsManager : MonoBehaviour {
 	}
 	public void ShowRewardBaseAd () {
 		this.rewardBaseVideoAd.Show ();
+		LoadRewardBaseVideoAd ();
 	}
 
 	void RequestBanner () {

@@ -30,7 +30,8 @@ namespace GoogleMobileAds.Api {
 	public class Reward : EventArgs {
 	}
 
-	// The load and show code that the three kinds of ad share: an ad loads at once unless its ad unit id is empty.
+	// The load and show code that the three kinds of ad share: an ad loads at once unless its ad unit id is empty,
+	// and all but a banner play once a load.
 	public abstract class Ad {
 		readonly string kind;
 		protected string adUnitId;
@@ -48,6 +49,7 @@ namespace GoogleMobileAds.Api {
 		public void Show () {
 			if (loaded)
 				Debug.Log (kind + " shown: " + adUnitId);
+			loaded &= this is BannerView;
 		}
 	}
 
@@ -79,9 +81,9 @@ namespace GoogleMobileAds.Api {
 
 		// Rewards as when the player watched the video to the end.
 		public new void Show () {
-			base.Show ();
 			if (loaded)
 				OnAdRewarded?.Invoke (this, new Reward ());
+			base.Show ();
 		}
 	}
 }

@@ -23,10 +23,11 @@ public class TitleScreenTests {
 	[Fact]
 	public void StartShowsTwoInterstitialsThenTheRewardedVideo () {
 		PlayerPrefs.SetInt ("Inters", 0);
-		for (int i = 0; i < 3; i++)
+		for (int i = 0; i < 6; i++)
 			title.StartGame ();
 		string interstitial = "Interstitial shown: YOUR_ADMOB_INTERSTITIAL_AD_UNIT_ID", scene = "Scene loaded: LevelSelection";
-		Assert.Equal (new[] { interstitial, scene, interstitial, scene, "Rewarded video shown: YOUR_ADMOB_REWARDED_VIDEO_AD_UNIT_ID", scene }, Lines ());
+		string[] cycle = { interstitial, scene, interstitial, scene, "Rewarded video shown: YOUR_ADMOB_REWARDED_VIDEO_AD_UNIT_ID", scene };
+		Assert.Equal (cycle.Concat (cycle), Lines ());
 		Assert.Equal (0, PlayerPrefs.GetInt ("Inters", 0));
 	}
 
