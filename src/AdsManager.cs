@@ -84,10 +84,8 @@ public class AdsManager : MonoBehaviour {
 	}
 
 	void RequestBanner () {
-		string adUnitId = adMobBannerID;
-
 		// Create a 320x50 banner at the top of the screen.
-		bannerView = new BannerView (adUnitId, AdSize.Banner, AdPosition.Top);
+		bannerView = new BannerView (adMobBannerID, AdSize.Banner, AdPosition.Top);
 
 		// Create an empty ad request.
 		AdRequest request = new AdRequest.Builder ().Build ();
@@ -96,10 +94,8 @@ public class AdsManager : MonoBehaviour {
 	}
 
 	void RequestInterstitial () {
-		string adUnitId = adMobInterstitialID;
-
 		// Initialize an InterstitialAd.
-		interstitial = new InterstitialAd (adUnitId);
+		interstitial = new InterstitialAd (adMobInterstitialID);
 
 
 		// Create an empty ad request.
